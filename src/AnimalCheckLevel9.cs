@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class AnimalCheckLevel9 : MonoBehaviour 
+{
+	/// <summary>
+	/// Static and shared by all instances. It is never reset here, so it stays true after the first
+	/// bullet hit.
+	/// </summary>
+	public static bool captureTrigger=false;
+
+
+	// Use this for initialization
+	void Start () 
+	{
+
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+
+	}
+	void OnTriggerEnter(Collider col)
+	{
+		if (col.GetComponent<Collider> ().tag == "bullet") 
+		{
+			captureTrigger = true;
+			Debug.Log ("Level9");
+		}
+	}
+}
