@@ -15,14 +15,14 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            var source = original as GameObject ?? ((Component)original).gameObject;
+            var source = ((Component)original).gameObject;
             var copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
             copy.SetActive(source.activeSelf);
             foreach (var component in source.components.Skip(1))
                 copy.components.Add(component.CopyTo(copy));
             copy.transform.position = position;
             copy.transform.rotation = rotation;
-            return original is GameObject ? copy : copy.components[source.components.IndexOf((Component)original)];
+            return copy.components[source.components.IndexOf((Component)original)];
         }
 
         public static void Destroy(Object obj, float t = 0) => Engine.Destroy((GameObject)obj, t);
