@@ -25,8 +25,8 @@ public class GameComplete : MonoBehaviour {
     }
     IEnumerator play(float waitTime)
     {
+        yield return new WaitForSeconds(waitTime);
         SceneManager.LoadScene("EpisodeSelection");
-        yield return null;
     }
     public void BacktoMainMenu()
     {

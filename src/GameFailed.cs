@@ -22,8 +22,8 @@ public class GameFailed : MonoBehaviour {
     }
     IEnumerator play(float waitTime)
     {
+        yield return new WaitForSeconds(waitTime);
         SceneManager.LoadScene("EpisodeSelection");
-        yield return null;
     }
     public void BacktoMainMenu()
     {

@@ -41,8 +41,8 @@ public class MainMenu : MonoBehaviour
 
     IEnumerator play(float waitTime)
     {
+        yield return new WaitForSeconds(waitTime);
         SceneManager.LoadScene("EpisodeSelection");
-        yield return null;
     }
     public void Game_Quit()
     {
@@ -83,9 +83,13 @@ public class MainMenu : MonoBehaviour
         // Nothing happens if no rewarded video is ready yet.
         if (Advertisement.IsReady("rewardedVideo"))
         {
-            Advertisement.Show("rewardedVideo");
-            // The reward is 50 coins, a fifth of the 250 a completed mission pays.
-            PlayerPrefs.SetInt("TotalEarning", PlayerPrefs.GetInt("TotalEarning") + 50);
+            Advertisement.Show("rewardedVideo", new ShowOptions { resultCallback = result =>
+            {
+                // The reward is 50 coins, a fifth of the 250 a completed mission pays, and only for a
+                // video watched to the end.
+                if (result == ShowResult.Finished)
+                    PlayerPrefs.SetInt("TotalEarning", PlayerPrefs.GetInt("TotalEarning") + 50);
+            } });
         }
     }
 

@@ -18,14 +18,15 @@ public class fadeing : MonoBehaviour {
 	void OnGUI(){
 
 		//add alpha value when fad in
-		alpha += fadedirection*fadespeed*Time.deltaTime;
+		if (Event.current.type == EventType.Repaint)
+			alpha += fadedirection*fadespeed*Time.deltaTime;
 		// Clamping stops alpha drifting past 0 or 1, so a later change of direction takes effect
 		// at once.
 		alpha = Mathf.Clamp01 (alpha);
 		// Changes GUI.color for all later GUI drawing too.
 		GUI.color = new Color (GUI.color.r, GUI.color.g, GUI.color.b, alpha);//calculate image color transparency
 		GUI.depth = drawdepth;//make image at front of other screenso can view it cleary 
-		// Runs for every GUI event, so alpha may change more than once per frame.
+		// Runs for every GUI event (layout, input, repaint); alpha changes only on the repaint, once a frame.
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), fadingin);//set the fadingimage is drain on entir screen
 
 	}

@@ -261,6 +261,16 @@ namespace UnityEngine
         public static void DrawTexture(Rect position, Texture image) { }
     }
 
+    // The host draws once a frame and sends no input, so each OnGUI call is the repaint.
+    public class Event
+    {
+        public static Event current { get; } = new Event();
+
+        public EventType type => EventType.Repaint;
+    }
+
+    public enum EventType { Repaint }
+
     public static class Mathf
     {
         public static float Clamp01(float value) => Math.Min(Math.Max(value, 0), 1);

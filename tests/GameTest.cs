@@ -13,6 +13,7 @@ public abstract class GameTest
     {
         Engine.Reset();
         PlayerPrefs.DeleteAll();
+        UnityEngine.Advertisements.Advertisement.viewerResult = UnityEngine.Advertisements.ShowResult.Finished;
     }
 
     protected static void Frame() => Engine.Step(1f / 60);

@@ -67,9 +67,9 @@ public class MenuTests : GameTest
     [Fact]
     public void SceneButtons_LoadTheirScenes()
     {
-        AssertLoads<MainMenu>(menu => menu.Play(), "EpisodeSelection", 0);
-        AssertLoads<GameComplete>(complete => complete.Mission(), "EpisodeSelection", 0);
-        AssertLoads<GameFailed>(failed => failed.Mission(), "EpisodeSelection", 0);
+        AssertLoads<MainMenu>(menu => menu.Play(), "EpisodeSelection", 3);
+        AssertLoads<GameComplete>(complete => complete.Mission(), "EpisodeSelection", 3);
+        AssertLoads<GameFailed>(failed => failed.Mission(), "EpisodeSelection", 3);
         AssertLoads<MainMenu>(menu => menu.GarageSelection(), "GarageSelection", 0);
         AssertLoads<MainMenu>(menu => menu.BacktoMainMenu(), "Menu", 3);
         AssertLoads<GameComplete>(complete => complete.BacktoMainMenu(), "Menu", 3);
@@ -145,6 +145,16 @@ public class MenuTests : GameTest
         PlayerPrefs.SetInt("TotalEarning", 10);
         Assert.Equal("Ad shown: rewardedVideo", Printed(menu.WatchVideoBtn).Trim());
         Assert.Equal(60, PlayerPrefs.GetInt("TotalEarning"));
+    }
+
+    [Fact]
+    public void RewardedVideo_WhenSkipped_ShowsTheAdAndPaysNothing()
+    {
+        var menu = Script<MainMenu>();
+        Advertisement.isInitialized = true;
+        Advertisement.viewerResult = ShowResult.Skipped;
+        Assert.Equal("Ad shown: rewardedVideo", Printed(menu.WatchVideoBtn).Trim());
+        Assert.Equal(0, PlayerPrefs.GetInt("TotalEarning"));
     }
 
     [Fact]

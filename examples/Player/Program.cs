@@ -82,7 +82,7 @@ IEnumerator<float> Play()
     menu.WatchVideoBtn();
     yield return 0.5f;
     menu.Play();
-    yield return 0.5f;
+    yield return 3.5f;
     levelSelect.NextLevelButton();
     yield return 0.5f;
     levelSelect.BackLevelButton();
