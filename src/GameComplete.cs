@@ -20,7 +20,7 @@ public class GameComplete : MonoBehaviour {
 	}
     public void Mission()
     {   
-       float fadeTime = GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
+       GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
         StartCoroutine(play(3.0f));
     }
     IEnumerator play(float waitTime)
@@ -30,7 +30,7 @@ public class GameComplete : MonoBehaviour {
     }
     public void BacktoMainMenu()
     {
-        float fadeTime = GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
+        GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
         StartCoroutine(BacktoMainMenu(3.0f));
     }
     IEnumerator BacktoMainMenu(float waitTime)

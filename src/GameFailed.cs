@@ -17,7 +17,7 @@ public class GameFailed : MonoBehaviour {
 	}
     public void Mission()
     {   
-       float fadeTime = GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
+       GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
         StartCoroutine(play(3.0f));
     }
     IEnumerator play(float waitTime)
@@ -27,7 +27,7 @@ public class GameFailed : MonoBehaviour {
     }
     public void BacktoMainMenu()
     {
-        float fadeTime = GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
+        GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
         StartCoroutine(BacktoMainMenu(3.0f));
     }
     IEnumerator BacktoMainMenu(float waitTime)

@@ -133,7 +133,7 @@ public class Level : MonoBehaviour
             // exists, Find gives null and the chained GetComponent throws NullReferenceException.
             // The coroutine below then never starts, although Levelnumber was already saved on the
             // line above. The argument to beginfade is passed through as it stands.
-            float fadetime = GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
+            GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
             // The f suffix matters here. 4.0f has no implicit conversion to int, so it can only
             // bind to the IEnumerator overload of level_start. Writing 4 instead would bind to the
             // public int overload, which returns void, and this line would not compile. The 4.0f
@@ -1687,7 +1687,7 @@ public class Level : MonoBehaviour
         {
             // The same lookup rule as in level_start applies. An active object named "Fade" with a
             // fadeing component must exist, or this line throws and the scene is never changed.
-            float fadetime = GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
+            GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
             // The wait is fixed at 3.0f seconds, one second shorter than the level start. This
             // number alone decides when GarageSelection loads, so it must be kept in step with the
             // fade length.

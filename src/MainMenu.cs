@@ -29,7 +29,7 @@ public class MainMenu : MonoBehaviour
     }
     public void Play()
     {
-        float fadeTime = GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
+        GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
         StartCoroutine(play(3.0f));
 
     }
@@ -69,7 +69,7 @@ public class MainMenu : MonoBehaviour
     }
     public void BacktoMainMenu()
     {
-        float fadeTime = GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
+        GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
         StartCoroutine(BacktoMainMenu(3.0f));
     }
     IEnumerator BacktoMainMenu(float waitTime)

@@ -28,7 +28,7 @@ public class PauseScreen : MonoBehaviour {
     }
     public void RestartGame()
     {
-        float fadeTime = GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
+        GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
         StartCoroutine(LoadingRestart(3.0f));
     }
     IEnumerator LoadingRestart(float waitTime)
@@ -39,7 +39,7 @@ public class PauseScreen : MonoBehaviour {
     }
     public void BacktoMainMenu()
     {
-        float fadeTime = GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
+        GameObject.Find("Fade").GetComponent<fadeing>().beginfade(1);
         StartCoroutine(BacktoMainMenu(3.0f));
     }
     IEnumerator BacktoMainMenu(float waitTime)
