@@ -25,7 +25,7 @@ public class AnimalCheckLevel1 : MonoBehaviour
 	/// </summary>
 	void OnTriggerEnter(Collider col)
 	{
-		if (col.GetComponent<Collider> ().tag == "bullet") 
+		if (col.tag == "bullet") 
 		{
 			captureTrigger = true;
 			Debug.Log ("Level1");

@@ -22,7 +22,7 @@ public class AnimalCheckLevel15 : MonoBehaviour
 	}
 	void OnTriggerEnter(Collider col)
 	{
-		if (col.GetComponent<Collider> ().tag == "bullet") 
+		if (col.tag == "bullet") 
 		{
 			captureTrigger = true;
 			Debug.Log ("Level15");

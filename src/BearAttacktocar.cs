@@ -24,7 +24,7 @@ public class BearAttacktocar : MonoBehaviour {
 
 	void OnTriggerEnter(Collider col){
 		
-		if (col.GetComponent<Collider> ().tag == "car") {
+		if (col.tag == "car") {
 
 			bear1.GetComponent<Animation>().CrossFade ("run");
 

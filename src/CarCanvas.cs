@@ -23,7 +23,7 @@ public class CarCanvas : MonoBehaviour {
 	void Start () {
 	
 		// Start and slider begin at the same field of view so there is no jump on the first frame.
-		camera1.GetComponent<Camera>().fieldOfView = 60;
+		camera1.fieldOfView = 60;
 		sliderZoom.value = 60;
 
 	}
@@ -32,7 +32,7 @@ public class CarCanvas : MonoBehaviour {
 	void Update () {
 	
 		// The slider drives the zoom every frame, so its min and max bound the field of view.
-		camera1.GetComponent<Camera>().fieldOfView = sliderZoom.value;
+		camera1.fieldOfView = sliderZoom.value;
 
 
 	}

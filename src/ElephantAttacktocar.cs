@@ -24,7 +24,7 @@ public class ElephantAttacktocar : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider col){
 		
-		if (col.GetComponent<Collider> ().tag == "car") {
+		if (col.tag == "car") {
 			
 			elephant.GetComponent<Animation>().CrossFade ("amble");
 			

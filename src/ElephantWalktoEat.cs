@@ -43,7 +43,7 @@ public class ElephantWalktoEat : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter(Collider col){
 		
-		if (col.GetComponent<Collider> ().tag == "car") {
+		if (col.tag == "car") {
 			
 			elephant.GetComponent<Animation> ().CrossFade ("TuskComboAttack");
 
@@ -54,7 +54,7 @@ public class ElephantWalktoEat : MonoBehaviour {
 	
 	void OnTriggerExit(Collider col){
 		
-		if (col.GetComponent<Collider> ().tag == "car") {
+		if (col.tag == "car") {
 			
 			// Resumes ambling after the car leaves.
 			elephant.GetComponent<Animation> ().CrossFade ("amble");

@@ -13,7 +13,7 @@ public class LionAttacktocar : MonoBehaviour {
 
 	void OnTriggerEnter(Collider col){
 		
-		if (col.GetComponent<Collider> ().tag == "car") {
+		if (col.tag == "car") {
 
 			ischecked = true;
 		}

@@ -6,7 +6,7 @@ public class SplashManager : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Keeps the screen from dimming or locking while the game runs.
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		StartCoroutine (Load_Menu (1.0f));
 		
 	}

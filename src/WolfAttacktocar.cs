@@ -13,7 +13,7 @@ public class WolfAttacktocar : MonoBehaviour {
 
 	void OnTriggerEnter(Collider col){
 		
-		if (col.GetComponent<Collider> ().tag == "car") {
+		if (col.tag == "car") {
 
 			ischecked = true;
 		}
