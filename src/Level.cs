@@ -117,18 +117,18 @@ public class Level : MonoBehaviour
     }
 
     /// <summary>
-    /// This is the public entry point, and a is stored exactly as passed. Nothing here limits it to
+    /// This is the public entry point, and levelNumber is stored exactly as passed. Nothing here limits it to
     /// 1 to 20, so the stored number is whatever the caller supplies, for example a button's
     /// OnClick argument. A second call during the wait overwrites Levelnumber with the newer value
     /// and starts another timer.
     /// </summary>
-    public void level_start(int a)
+    public void level_start(int levelNumber)
     {
         // Fade
         {
             // The number is written before the fade and the timer start. That way it is already in
             // PlayerPrefs when Scene1 loads and reads it.
-            PlayerPrefs.SetInt("Levelnumber", a);
+            PlayerPrefs.SetInt("Levelnumber", levelNumber);
             // GameObject.Find only returns active objects. If no active object named "Fade"
             // exists, Find gives null and the chained GetComponent throws NullReferenceException.
             // The coroutine below then never starts, although Levelnumber was already saved on the
